@@ -66,7 +66,7 @@ namespace BetByOddsPark.DialogForm
             logger = LogManager.GetLogger("RollingFileAppenderLogger");
             RollingFileAppender appender = new RollingFileAppender();
             appender.Name = "RollingFileAppender";
-            appender.File = "Log\\【" + m_PlaceName + "】" + m_RaceNum + "R_"
+            appender.File = "Log/【" + m_PlaceName + "】" + m_RaceNum + "R_"
                 + DateTime.Today.ToShortDateString().Replace("/", "") + "Log.log";
             appender.AppendToFile = true;
             // Rolls when the file reaches 10MB and keeps up to 10 old files.
@@ -94,7 +94,7 @@ namespace BetByOddsPark.DialogForm
             lbl_State.Text = "買い目作成中...";
             int count = 0;
             OddsGetter getter = new OddsGetter();
-            if (m_Buy.BuyType == StructBuyData.BuyTypeEnum.HorseNumber)
+            if (m_Buy.BuyType == StructBuyData.BuyTypeEnum.Umaban)
             {
                 FirstBet.AddRange(m_Buy.FirstBetList);
                 SecondBet.AddRange(m_Buy.SecondBetList);
@@ -159,7 +159,7 @@ namespace BetByOddsPark.DialogForm
             // Win and place bets need only the first list. Quinella, exacta and wide bets need the
             // first two lists. Trio and trifecta bets need all three.
             if (FirstBet.Count == 0) return false;
-            if (m_Buy.BetType == CustomConst.BetTypeEnum.Tansho || m_Buy.BetType == CustomConst.BetTypeEnum.Fukusho) return true;
+            if (m_Buy.BetType == CustomConst.BetTypeEnum.Tanshou || m_Buy.BetType == CustomConst.BetTypeEnum.Fukushou) return true;
 
             if (SecondBet.Count == 0) return false;
             if (m_Buy.BetType == CustomConst.BetTypeEnum.Umaren || m_Buy.BetType == CustomConst.BetTypeEnum.Umatan
@@ -392,6 +392,7 @@ namespace BetByOddsPark.DialogForm
             logger.Info("Step20 非同期購入処理 - 投票完了.");
             PB_State.Value = 20;
             lbl_State.Text = "購入完了";
+            AsyncBuyCompleteAppFinally();
         }
         
         async void AsyncBuyCompleteAppFinally()
@@ -449,10 +450,10 @@ namespace BetByOddsPark.DialogForm
             wb.Document.GetElementById("sanrentan").SetAttribute("CHECKED", "");
             switch (m_Buy.BetType)
             {
-                case CustomConst.BetTypeEnum.Tansho:
+                case CustomConst.BetTypeEnum.Tanshou:
                     wb.Document.GetElementById("tanshou").SetAttribute("CHECKED", "1");
                     break;
-                case CustomConst.BetTypeEnum.Fukusho:
+                case CustomConst.BetTypeEnum.Fukushou:
                     wb.Document.GetElementById("fukushou").SetAttribute("CHECKED", "1");
                     break;
                 case CustomConst.BetTypeEnum.Umaren:

@@ -85,8 +85,8 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
                     buyData.BuyForDate.ToShortDateString(),
                     buyData.PlaceName,
                     buyData.RaceNum,
-                    buyData.BuyType == StructBuyData.BuyTypeEnum.Number ? "馬番" : "人気",
-                    buyData.BuyType == StructBuyData.BuyTypeEnum.Number ? "-" : 
+                    buyData.BuyType == StructBuyData.BuyTypeEnum.Umaban ? "馬番" : "人気",
+                    buyData.BuyType == StructBuyData.BuyTypeEnum.Umaban ? "-" : 
                     buyData.OddsGetMinute.ToString(),
                     CustomConst.BetTypeString[(int)buyData.BetType],
                     buyData.PointOfPay + "円",

@@ -50,7 +50,7 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
             this.RB_KAIKATA_NINKI.Checked = true;
 
             // 買い方    
-            if (buy.BuyType == StructBuyData.BuyTypeEnum.UMABAN)
+            if (buy.BuyType == StructBuyData.BuyTypeEnum.Umaban)
             {
                 // The minute box only applies to buying by popularity, so it is disabled when
                 // buying by horse number.
@@ -224,31 +224,31 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
             // An unknown stored bet type falls back to win (単勝). Saving then writes that type.
             switch (this.m_BuyData.BetType)
             {
-                case CustomConst.BetTypeEnum.TANSHOU:
+                case CustomConst.BetTypeEnum.Tanshou:
                     this.RB_KAIME_TANSHOU.Checked = true;
                     break;
 
-                case CustomConst.BetTypeEnum.FUKUSHOU:
+                case CustomConst.BetTypeEnum.Fukushou:
                     this.RB_KAIME_FUKUSHOU.Checked = true;
                     break;
 
-                case CustomConst.BetTypeEnum.UMATAN:
+                case CustomConst.BetTypeEnum.Umatan:
                     this.RB_KAIME_UMATAN.Checked = true;
                     break;
 
-                case CustomConst.BetTypeEnum.UMAREN:
+                case CustomConst.BetTypeEnum.Umaren:
                     this.RB_KAIME_UMAREN.Checked = true;
                     break;
 
-                case CustomConst.BetTypeEnum.WIDE:
+                case CustomConst.BetTypeEnum.Wide:
                     this.RB_KAIME_WIDE.Checked = true;
                     break;
 
-                case CustomConst.BetTypeEnum.REN3TAN:
+                case CustomConst.BetTypeEnum.Sanrentan:
                     this.RB_KAIME_3RENTAN.Checked = true;
                     break;
 
-                case CustomConst.BetTypeEnum.REN3HUKU:
+                case CustomConst.BetTypeEnum.Sanrenpuku:
                     this.RB_KAIME_3RENPUKU.Checked = true;
                     break;
 
@@ -385,10 +385,10 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
                 rootnode.SelectSingleNode(CustomConst.XML_BUYDATA_ACCOUNT_ID).InnerText = this.TB_OddsParkID.Text;
 
                 // 「購入者のパスワード」
-                rootnode.SelectSingleNode(CustomConst.XML_BUYDATA_ACCOUNT_PASS).InnerText = CryptoString.Encrypt(this.TB_OddsParkPassword.Text, "YOUR_CRYPTO_KEY");
+                rootnode.SelectSingleNode(CustomConst.XML_BUYDATA_ACCOUNT_PASS).InnerText = CryptoString.Encrypt(this.TB_OddsParkPassword.Text, "AutoBettingTool");
 
                 // 「購入者の暗証番号」
-                rootnode.SelectSingleNode(CustomConst.XML_BUYDATA_ACCOUNT_PIN).InnerText = CryptoString.Encrypt(this.TB_OddsParkAnsyou.Text, "YOUR_CRYPTO_KEY");
+                rootnode.SelectSingleNode(CustomConst.XML_BUYDATA_ACCOUNT_PIN).InnerText = CryptoString.Encrypt(this.TB_OddsParkAnsyou.Text, "AutoBettingTool");
 
                 // Buying by horse number always stores 0 for the odds minute, whatever the
                 // disabled box holds.

@@ -351,8 +351,8 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
                     }
                     else
                     {
-                        // 20分待つ
-                        Thread.Sleep(1200000);
+                        // 20分待つ(UIスレッドを止めないよう待機はawaitで行う)
+                        await Task.Delay(1200000);
                     }
                 }
                 //end:while(true)
@@ -967,7 +967,7 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
                                             // the buy runs at or after 14:55. The second branch
                                             // also subtracts the entry's OddsGetMinute from the
                                             // constant.
-                                            case StructBuyData.BuyTypeEnum.BuyTypeUmaban:
+                                            case StructBuyData.BuyTypeEnum.Umaban:
                                                 // 馬番系 - 設定時間を適応
                                                 targetTime = race.Value.StartTime.AddMinutes(CustomConst.BUY_EXECUTE_BEFORE_MINUTE_BY_BETTYPE_UMABAN);
                                                 break;

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using BettingUtility.BussinessLogic;
-using BettingTicketAutoBuyToolForDesktop.Logic;
 
 namespace BettingTicketAutoBuyToolForDesktop.DialogForm
 {
@@ -186,10 +185,10 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
                     rootElements.SelectSingleNode(CustomConst.XML_BUYDATA_ACCOUNT_ID).InnerText = this.TB_OddsParkID.Text;
 
                     //  オッズパークパスワード
-                    rootElements.SelectSingleNode(CustomConst.XML_BUYDATA_ACCOUNT_PASS).InnerText = CryptoString.Encrypt(this.TB_OddsParkPassword.Text, "ENCRYPTION_KEY_PLACEHOLDER");
+                    rootElements.SelectSingleNode(CustomConst.XML_BUYDATA_ACCOUNT_PASS).InnerText = CryptoString.Encrypt(this.TB_OddsParkPassword.Text, "AutoBettingTool");
 
                     //  オッズパーク暗証番号
-                    rootElements.SelectSingleNode(CustomConst.XML_BUYDATA_ACCOUNT_PIN).InnerText = CryptoString.Encrypt(this.TB_OddsParkAnsyou.Text, "ENCRYPTION_KEY_PLACEHOLDER");
+                    rootElements.SelectSingleNode(CustomConst.XML_BUYDATA_ACCOUNT_PIN).InnerText = CryptoString.Encrypt(this.TB_OddsParkAnsyou.Text, "AutoBettingTool");
 
                     //  買い方（馬番で買う）
                     if (this.RB_KAIKATA_UMABAN.Checked)

@@ -103,7 +103,7 @@ namespace BettingUtility.BussinessLogic
         /// <summary>
         /// 住信SBI購入設定XMLディレクトリ
         /// </summary>
-        public static string FOLDER_BUYDATA = FOLDER_BUYDATA_1st + "\\@DATE@";
+        public static string FOLDER_BUYDATA = FOLDER_BUYDATA_1st + "/@DATE@";
         /// <summary>
         /// テンポラリ置き場ディレクトリ
         /// </summary>
@@ -112,13 +112,13 @@ namespace BettingUtility.BussinessLogic
         /// <summary>
         /// 一時ファイル
         /// </summary>
-        public static string FILE_TMP_BUYDATA = FOLDER_TMP_BUYDATA + "\\TempBuyData.xml";
+        public static string FILE_TMP_BUYDATA = FOLDER_TMP_BUYDATA + "/TempBuyData.xml";
         #endregion
         #region XML読み込み用ディレクトリ
         /// <summary>
         /// 拡張子前までのパス
         /// </summary>
-        public static string FILE_BUYDATA_BEFORE = FOLDER_BUYDATA + "\\BuyData_";
+        public static string FILE_BUYDATA_BEFORE = FOLDER_BUYDATA + "/BuyData_";
         /// <summary>
         /// 拡張子後のパス
         /// </summary>
