@@ -20,6 +20,15 @@ namespace BettingTests
         /// <summary>Captions and texts of the message boxes answered so far.</summary>
         public readonly List<string> Boxes = new List<string>();
 
+        /// <summary>Port of the race-information stand-in that every web call of a test goes to.</summary>
+        public const int Port = 18931;
+
+        static Ui()
+        {
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + Port);
+            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Port);
+        }
+
         public Ui()
         {
             Dir = Path.Combine(Path.GetTempPath(), "bet_" + Guid.NewGuid().ToString("N"));
@@ -93,29 +102,82 @@ namespace BettingTests
         /// </summary>
         public void Run(Action start, params Func<bool>[] steps)
         {
-            var queue = new Queue<Func<bool>>(steps);
+            // One step a tick, taken off the list before it runs, and a fresh timer is armed
+            // first: a step that opens a modal box blocks in it, and a timer does not tick again
+            // while its own Tick runs, so the next timer plays the next steps inside that box.
+            var queue = new List<Func<bool>>(steps);
             Exception error = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            DateTime limit = DateTime.Now.AddSeconds(30);
+            Timer current = null;
+            Action arm = null;
+            arm = () =>
             {
-                try
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
                 {
-                    while (queue.Count > 0 && queue.Peek()()) queue.Dequeue();
-                }
-                catch (Exception ex) { error = ex; queue.Clear(); }
+                    timer.Stop();
+                    if (queue.Count == 0) return;
+                    arm();
+                    try
+                    {
+                        if (DateTime.Now > limit) throw new TimeoutException(queue.Count + " steps left; boxes: " + string.Join(" / ", Boxes));
+                        Func<bool> step = queue[0];
+                        queue.RemoveAt(0);
+                        if (!step()) queue.Insert(0, step);
+                    }
+                    catch (Exception ex)
+                    {
+                        // Close what is open so that the test ends with the failure.
+                        error = error ?? ex;
+                        queue.Clear();
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        {
+                            if (f.Modal) f.DialogResult = DialogResult.Cancel; else f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                current = timer;
             };
-            timer.Start();
+            arm();
             start();
-            DateTime limit = DateTime.Now.AddSeconds(20);
-            while (queue.Count > 0 && error == null && DateTime.Now < limit)
+            while (queue.Count > 0)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
-            timer.Stop();
-            timer.Dispose();
+            current.Stop();
             if (error != null) throw new Exception("step failed", error);
-            if (queue.Count > 0) throw new Exception(queue.Count + " steps left; boxes: " + string.Join(" / ", Boxes));
+        }
+
+        /// <summary>Calls a private method with the given arguments.</summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>Writes an order file as the settings form does, from the shipped template.</summary>
+        public static string Order(string place, int race, string buyType = "Umaban", int minute = 0, string bet = "Tanshou",
+            string first = "5", string second = "", string third = "", int pay = 100, string date = null)
+        {
+            date = date ?? Today;
+            string path = "XML/" + date + "/BuyData_" + date + "_" + place + "_" + race + "R.xml";
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            var doc = new System.Xml.XmlDocument();
+            doc.Load("TempXML/TempBuyData.xml");
+            var values = new Dictionary<string, string>
+            {
+                { "AccountInfo/ID", "user01" }, { "AccountInfo/Password", CryptoString.Encrypt("pass", "AutoBettingTool") },
+                { "AccountInfo/PIN", CryptoString.Encrypt("1234", "AutoBettingTool") }, { "BuyMethod/BuyType", buyType },
+                { "BuyMethod/OddsGetMinute", minute.ToString() }, { "BetInfo/BetType", bet }, { "BetInfo/First", first },
+                { "BetInfo/Second", second }, { "BetInfo/Third", third }, { "BetInfo/PointOfPay", pay.ToString() },
+            };
+            foreach (var v in values)
+            {
+                doc.DocumentElement.SelectSingleNode(v.Key).InnerText = v.Value;
+            }
+            doc.Save(path);
+            return path;
         }
     }
 }
