@@ -37,8 +37,19 @@ namespace BettingTests
             Directory.SetCurrentDirectory(Dir);
         }
 
+        private RaceInfoSite.Site site;
+
+        /// <summary>Starts the race-information stand-in on the lines given as its data file.</summary>
+        public void Serve(params string[] lines)
+        {
+            File.WriteAllLines("races.txt", lines);
+            site = new RaceInfoSite.Site(Port, "races.txt");
+            site.Start();
+        }
+
         public void Dispose()
         {
+            if (site != null) site.Stop();
             Directory.SetCurrentDirectory(oldDir);
         }
 
