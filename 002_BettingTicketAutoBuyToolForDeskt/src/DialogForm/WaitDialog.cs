@@ -21,11 +21,12 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
         /// <summary>
         /// 表示した直後に描画する(呼び出し元は待機中にメッセージを処理しないため)
         /// </summary>
-        protected override void OnVisibleChanged(EventArgs e)
+        protected override void SetVisibleCore(bool value)
         {
-            base.OnVisibleChanged(e);
-            if (this.Visible)
+            base.SetVisibleCore(value);
+            if (value)
             {
+                Application.DoEvents();
                 this.Refresh();
             }
         }
