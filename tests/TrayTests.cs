@@ -132,6 +132,9 @@ namespace BettingTests
                     ui.Answer(CustomConst.SETTING_COMPLETE_TITLE, DialogResult.No));
                 Assert.Equal(CustomConst.BetTypeEnum.Umaren, new StructBuyData(path).BetType);
                 Assert.True(f.Visible);
+                ui.Run(() => Ui.Click(f, "btn_CreateBet_Click"), ui.Answer(CustomConst.OVERWRITE_TITLE, DialogResult.OK),
+                    ui.Answer(CustomConst.SETTING_COMPLETE_TITLE, DialogResult.Yes), ui.Answer(CustomConst.SETTING_AUTO_TITLE, DialogResult.No));
+                Assert.False(f.Visible);
                 Assert.False(f.IsAutoRunning_CloseTiming);
             }
         }
