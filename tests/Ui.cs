@@ -51,6 +51,7 @@ namespace BettingTests
         {
             if (site != null) site.Stop();
             Directory.SetCurrentDirectory(oldDir);
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
 
         public static T Get<T>(object o, string name)
