@@ -114,10 +114,10 @@ namespace BettingTests
                 ui.Run(() => Ui.Click(f, "btn_CreateBet_Click"), ui.Answer(CustomConst.ERROR_TITLE, DialogResult.OK));
                 Assert.Equal(CustomConst.ERROR_TITLE + ":" + CustomConst.ERROR_KAIMESENTAKU_PAY_ERROR, ui.Boxes[1].Trim());
                 Ui.Get<TextBox>(f, "NTB_Point").Text = "5";
-                Ui.Pick(f, "SNB_2", 1, 2);
-                Ui.Get<Control>(f, "SNB_1").Controls.Find("CB_02", false).Cast<CheckBox>().Single().Checked = false;
-                Ui.Get<Control>(f, "SNB_2").Controls.Find("CB_02", false).Cast<CheckBox>().Single().Checked = false;
-                Ui.Get<Control>(f, "SNB_2").Controls.Find("CB_03", false).Cast<CheckBox>().Single().Checked = false;
+                Ui.Clear(f, "SNB_1");
+                Ui.Clear(f, "SNB_2");
+                Ui.Pick(f, "SNB_1", 1);
+                Ui.Pick(f, "SNB_2", 1);
                 ui.Run(() => Ui.Click(f, "btn_CreateBet_Click"), ui.Answer(CustomConst.ERROR_TITLE, DialogResult.OK));
                 Assert.Contains(CustomConst.ERROR_KAIMESENTAKU_INVALID_ERROR, ui.Boxes[2]);
                 Assert.False(Directory.Exists("XML"));
@@ -156,9 +156,7 @@ namespace BettingTests
                         Ui.Get<RadioButton>(f, t.Item1).Checked = true;
                         foreach (string snb in new[] { "SNB_1", "SNB_2", "SNB_3" })
                         {
-                            CheckBox all = Ui.Get<CheckBox>(Ui.Get<Control>(f, snb), "CheckBox_Zen");
-                            all.Checked = true;
-                            all.Checked = false;
+                            Ui.Clear(f, snb);
                         }
                         Ui.Pick(f, "SNB_1", 1, 2);
                         Ui.Pick(f, "SNB_2", 1, 2, 3);

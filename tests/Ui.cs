@@ -65,9 +65,9 @@ namespace BettingTests
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
-        public static void Check(object o, string name, bool value = true)
+        public static void Check(object o, string name)
         {
-            Get<CheckBox>(o, name).Checked = value;
+            Get<CheckBox>(o, name).Checked = true;
         }
 
         /// <summary>Ticks the numbered buttons of a SelectNoButton or SelectRaceNoButton.</summary>
@@ -78,6 +78,14 @@ namespace BettingTests
             {
                 ((CheckBox)c.Controls.Find("CB_" + n.ToString("00"), false)[0]).Checked = true;
             }
+        }
+
+        /// <summary>Clears a SelectNoButton through its 全 button, as a user does.</summary>
+        public static void Clear(object o, string control)
+        {
+            CheckBox all = Get<CheckBox>(Get<Control>(o, control), "CheckBox_Zen");
+            all.Checked = true;
+            all.Checked = false;
         }
 
         /// <summary>A step that answers the next message box with the given caption.</summary>
