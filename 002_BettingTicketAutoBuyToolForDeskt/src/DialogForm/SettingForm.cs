@@ -1307,7 +1307,7 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
             this.LB_TENSU.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.LB_TENSU.Location = new System.Drawing.Point(292, 505);
             this.LB_TENSU.Name = "LB_TENSU";
-            this.LB_TENSU.Size = new System.Drawing.Size(72, 24);
+            this.LB_TENSU.Size = new System.Drawing.Size(66, 24);
             this.LB_TENSU.TabIndex = 10;
             this.LB_TENSU.Text = "0";
             this.LB_TENSU.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
