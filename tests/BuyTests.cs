@@ -162,8 +162,8 @@ namespace BettingTests
                 {
                     File.Copy(file, Path.GetFileName(file));
                 }
-                // Buy times: by number start - 5 min (race 3 now, race 6 in a minute), by popularity
-                // start - 2 - OddsGetMinute (race 4 now, race 5 in a minute). Each order here ends
+                // Buy times: by number start - 5 min (race 3 now, race 6 in two minutes), by popularity
+                // start - 2 - OddsGetMinute (race 4 now, race 5 in two minutes). Each order here ends
                 // itself after its log's first steps (no horse for its places).
                 string soon = DateTime.Now.AddMinutes(5).ToString("H:mm"), later = DateTime.Now.AddMinutes(7).ToString("H:mm");
                 Ui.Order("盛岡", 3, bet: "Umaren", first: "1");
