@@ -193,6 +193,23 @@ namespace BettingTests
                 Assert.False(main.IsAutoRunning);
                 Assert.Empty(Ui.Get<List<Thread>>(main, "RunningThreadList"));
                 Assert.Equal(CustomConst.MAIN_TITLE_AUTO_OFF, Ui.Get<NotifyIcon>(main, "NI_Main").Text);
+
+                // Turned OFF and ON again, the earlier daily-restart checker ends at its first check
+                // and only the latest one stays; turned OFF, that one ends too.
+                foreach (string file in Directory.GetFiles("XML/" + Ui.Today)) File.Delete(file);
+                var checks = new log4net.Appender.MemoryAppender();
+                ((Hierarchy)LogManager.GetRepository()).Configured = true;
+                ((Hierarchy)LogManager.GetRepository()).Root.AddAppender(checks);
+                Func<int> ended = () => checks.GetEvents().Count(e => e.RenderedMessage == "[CheckUpdateThread]終了.");
+                Ui.Click(main, "自動購入ONにするToolStripMenuItem_Click");
+                Ui.Click(main, "自動購入OFFにするToolStripMenuItem_Click");
+                Thread.Sleep(1000);
+                Ui.Click(main, "自動購入ONにするToolStripMenuItem_Click");
+                ui.Run(() => { }, () => ended() == 1);
+                Assert.True(main.IsAutoRunning);
+                Ui.Click(main, "自動購入OFFにするToolStripMenuItem_Click");
+                ui.Run(() => { }, () => ended() == 2);
+                ((Hierarchy)LogManager.GetRepository()).Root.RemoveAppender(checks);
                 Ui.Get<NotifyIcon>(main, "NI_Main").Visible = false;
             }
         }

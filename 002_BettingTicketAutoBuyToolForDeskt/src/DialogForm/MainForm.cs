@@ -123,12 +123,12 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
                     AutoBuyThreadExecute();
                     // The tray text first shows the reserve title while the threads start and is
                     // switched to the ON title only after AutoBuyThreadExecute returns. If that
-                    // method found no buy files, it has already set the flag back to false, and
-                    // this line still sets the ON title afterwards.
+                    // method found no buy files, it has already set the flag back to false and the
+                    // OFF title, which then stays.
                     logger.Debug("すべてのThreadを起動.");
 
                     // タスクトレイタイトル
-                    this.NI_Main.Text = CustomConst.MAIN_TITLE_AUTO_ON;
+                    if (this.IsAutoRunning) this.NI_Main.Text = CustomConst.MAIN_TITLE_AUTO_ON;
                 }
             }
         }
@@ -137,6 +137,11 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
         /// 自動運転状態
         /// </summary>
         private bool _IsRunning;
+
+        /// <summary>
+        /// 最後に起動したチェック用スレッドの番号
+        /// </summary>
+        private int CheckUpdateThreadNo = 0;
 
 
         /// <summary>
@@ -275,7 +280,9 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
         private async void CheckUpdateThreadAsync()
         {
             // A new checker starts on every start of auto mode. The restart it performs starts its
-            // replacement and then leaves its own loop.
+            // replacement and then leaves its own loop. A checker also leaves its loop at its next
+            // check once auto mode is OFF or a newer checker has started.
+            int checkNo = ++CheckUpdateThreadNo;
             logger.Info("[CheckUpdateThread]起動.");
             await Task.Run(() => 
                 {
@@ -299,6 +306,12 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
 
                 while (true)
                 {
+                    // 自動運転OFF、または新しいチェック用スレッドが起動済みなら終了
+                    if (!this.IsAutoRunning || checkNo != CheckUpdateThreadNo)
+                    {
+                        break;
+                    }
+
                     // **********************
                     // 日付判定
                     logger.Info("[CheckUpdateThread]チェック開始.");
@@ -850,10 +863,13 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
                             String targetURL = CustomConst.ODDSGET_NAR_SITE_URL.Replace(CustomConst.ODDSGET_NAR_SITE_BABA_REPLACE, CustomConst.BUY_BABA_TO_CODE[place][0].ToString()).Replace(CustomConst.ODDSGET_NAR_SITE_DATE_REPLACE, (DateTime.Today).ToShortDateString());
 
                             // 確認するURLをアクセスしてDom情報を取得
-                            System.Net.WebClient WebClientIns = new System.Net.WebClient();
+                            byte[] targetByte;
+                            using (System.Net.WebClient WebClientIns = new System.Net.WebClient())
+                            {
+                                targetByte = WebClientIns.DownloadData(targetURL); //ダウンロードデータ格納
+                            }
                             // The page is decoded as UTF-8. A page in another encoding would not
                             // match the captions or the pattern below.
-                            byte[] targetByte = WebClientIns.DownloadData(targetURL); //ダウンロードデータ格納
                             System.Text.Encoding targetEncoding = System.Text.Encoding.UTF8;
                             string targetHTML = targetEncoding.GetString(targetByte); //返ってきたHTML(string)
 
@@ -1014,11 +1030,10 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
                 }//end:while
 
                 // ここまで来たら購入のスレッド終了
-                if (limitTime > DateTime.Now)
+                if (IsFirstLoad && limitTime <= DateTime.Now)
                 {
-                    // This message is logged only when the last start time is still in the future.
-                    // When the day has run out, the loop condition is false and the message is not
-                    // written.
+                    // This message is logged only when the last start time has passed, and not
+                    // when the thread ends because auto mode was turned off.
                     logger.Info("[" + place + "] の最終レース時刻が過ぎたためスレッドを終了します。");
                 }
 
