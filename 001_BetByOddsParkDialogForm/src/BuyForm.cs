@@ -61,8 +61,9 @@ namespace BetByOddsPark.DialogForm
             m_PlaceName = buy.PlaceName;
             m_RaceNum = buy.RaceNum;
 
-            // The file appender is added to this named logger each time a form is built. The file
-            // name holds the place, race and date, so each race gets its own log.
+            // Each form built replaces the appenders of this named logger with its own file
+            // appender, closing the earlier ones. The file name holds the place, race and date, so
+            // each race gets its own log.
             logger = LogManager.GetLogger("RollingFileAppenderLogger");
             RollingFileAppender appender = new RollingFileAppender();
             appender.Name = "RollingFileAppender";
@@ -81,6 +82,7 @@ namespace BetByOddsPark.DialogForm
             // Level.All logs everything, including the Debug lines with the full bet and odds
             // lists.
             root.Level = Level.All;
+            root.RemoveAllAppenders();
             root.AddAppender(appender);
 
             logger.Info($"Step1 [{m_PlaceName}] {m_RaceNum}レース購入処理 起動.");
