@@ -249,8 +249,7 @@ namespace BetByOddsPark.DialogForm
                     account.SetAttribute("VALUE", m_Buy.OddsParkID);
                     HtmlElement btn = inputs["SSO_PASSWORD"];
                     btn.SetAttribute("VALUE", m_Buy.OddsParkPassword);
-                    HtmlElement button = null;
-                    button = wb.Document.GetElementById("btn_toplogin");
+                    HtmlElement button = wb.Document.GetElementById("btn_toplogin");
                     button.InvokeMember("click");
                     logger.Info("Step6 ログイン処理 完了.");
                     PB_State.Value = 6;

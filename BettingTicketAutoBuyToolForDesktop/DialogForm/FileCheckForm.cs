@@ -150,7 +150,7 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
         {
             // The button label doubles as the toggle state, so changing these strings breaks the
             // toggle.
-            var isChecked = btn_AllCheck.Text == "全選択" ? true : false;
+            var isChecked = btn_AllCheck.Text == "全選択";
             btn_AllCheck.Text = btn_AllCheck.Text == "全選択" ? "全解除" : "全選択";
 
             for (int i = 0; i < DGV.RowCount; i++)

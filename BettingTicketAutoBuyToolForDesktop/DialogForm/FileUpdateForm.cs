@@ -65,7 +65,7 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
                 this.NUM_SHIMEKIRI.Enabled = true;
                 // NumericUpDown only accepts values from 1 to 20. A stored minute outside that
                 // range throws here and the dialog fails to open.
-                this.NUM_SHIMEKIRI.Value = (decimal)buy.OddsGetMinute;
+                this.NUM_SHIMEKIRI.Value = buy.OddsGetMinute;
             }
 
             // 投票方法選択

@@ -803,7 +803,7 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
 
         #endregion
 
-        #region [No.3] - Secret Thread
+        #region 個別処理(購入用スレッド)
 
         /// <summary>
         /// 購入用スレッド

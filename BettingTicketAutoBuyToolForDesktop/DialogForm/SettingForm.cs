@@ -301,18 +301,15 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
             bool existsXML = false;
 
             // 買い目作成対象の競馬場
-            List<string> PlaceList = new List<string>();
-            PlaceList = this.CreatePlaceList();
+            List<string> PlaceList = this.CreatePlaceList();
 
             // 買い目作成対象のレース
-            List<int> RaceList = new List<int>();
-            RaceList = this.SRB.SelectedNoList;
+            List<int> RaceList = this.SRB.SelectedNoList;
 
             // 買い目作成対象の開催日
-            string targetDate = string.Empty;
             // The date's slashes are removed, so a short date in yyyy/MM/dd form becomes yyyyMMdd.
             // The result depends on the current culture's short date format.
-            targetDate = this.DTP_TargerDate.Value.ToShortDateString().Replace("/", "");
+            string targetDate = this.DTP_TargerDate.Value.ToShortDateString().Replace("/", "");
 
             // テンプレートを使用して購入データXMLを作成する
             foreach (string place in PlaceList)
@@ -589,9 +586,7 @@ namespace BettingTicketAutoBuyToolForDesktop.DialogForm
         /// </summary>
         private bool ValidateTARGETPLACE()
         {
-            bool validateResult = false;
-
-            validateResult = !this.CB_MORIOKA.Checked
+            bool validateResult = !this.CB_MORIOKA.Checked
                                 && !this.CB_MIZUSAWA.Checked
                                 && !this.CB_KANAZAWA.Checked
                                 && !this.CB_KASAMATSU.Checked
